@@ -1,0 +1,13 @@
+using Volo.Abp.Domain.Entities;
+using Volo.Abp.Domain.Repositories;
+
+namespace Zalvotia.Ics.SolsaVo.Records;
+
+public class DgzOrderDetail : Entity
+{
+    public string DetailID { get; set; }
+}
+
+public interface IDgzOrderDetailRepository : IRepository<DgzOrderDetail>
+{
+}

@@ -1,0 +1,13 @@
+using Volo.Abp.Domain.Entities;
+using Volo.Abp.Domain.Repositories;
+
+namespace Zalvotia.Ics.SolsaVo.Records;
+
+public class DgzOrderInfo : Entity
+{
+    public string OrderID { get; set; }
+}
+
+public interface IDgzOrderInfoRepository : IRepository<DgzOrderInfo>
+{
+}

@@ -1,0 +1,13 @@
+// ABP stand-in.
+
+namespace Volo.Abp.Data;
+
+public class ConnectionStringNameAttribute : Attribute
+{
+    public string Name { get; }
+
+    public ConnectionStringNameAttribute(string name)
+    {
+        Name = name;
+    }
+}

@@ -1,0 +1,7 @@
+// ABP stand-in.
+
+namespace Volo.Abp.Domain.Entities;
+
+public abstract class Entity
+{
+}
