@@ -4,4 +4,5 @@ namespace Volo.Abp.Domain.Entities;
 
 public abstract class Entity
 {
+    public abstract object[] GetKeys();
 }

@@ -20,7 +20,6 @@ public static class AbpEntityTypeBuilderExtensions
 {
     public static EntityTypeBuilder ConfigureByConvention(this EntityTypeBuilder builder)
     {
-        /* No ABP base property applies to these records. */
         return builder;
     }
 }

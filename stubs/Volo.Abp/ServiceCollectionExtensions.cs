@@ -12,20 +12,15 @@ public static class ServiceCollectionExtensions
     public static IServiceCollection AddApplication<TStartupModule>(this IServiceCollection services)
         where TStartupModule : AbpModule
     {
-        ConfigureModule(typeof(TStartupModule), new ServiceConfigurationContext(services), new HashSet<Type>());
+        ConfigureModule(typeof(TStartupModule), new ServiceConfigurationContext(services));
         return services;
     }
 
-    private static void ConfigureModule(Type moduleType, ServiceConfigurationContext context, HashSet<Type> configuredModules)
+    private static void ConfigureModule(Type moduleType, ServiceConfigurationContext context)
     {
-        if (!configuredModules.Add(moduleType))
-        {
-            return;
-        }
-
         foreach (var dependedType in moduleType.GetCustomAttributes<DependsOnAttribute>().SelectMany(d => d.DependedTypes))
         {
-            ConfigureModule(dependedType, context, configuredModules);
+            ConfigureModule(dependedType, context);
         }
 
         ((AbpModule)Activator.CreateInstance(moduleType)).ConfigureServices(context);

@@ -6,6 +6,11 @@ namespace Zalvotia.Ics.SolsaVo.Records;
 public class DgzOrderInfo : Entity
 {
     public string OrderID { get; set; }
+
+    public override object[] GetKeys()
+    {
+        return new object[] { OrderID };
+    }
 }
 
 public interface IDgzOrderInfoRepository : IRepository<DgzOrderInfo>
