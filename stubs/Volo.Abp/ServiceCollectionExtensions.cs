@@ -28,7 +28,7 @@ public static class ServiceCollectionExtensions
 
     public static void AddAbpDbContext<TDbContext>(
         this IServiceCollection services,
-        Action<IServiceCollection> optionsBuilder)
+        Action<IServiceCollection> addRepositories)
         where TDbContext : AbpDbContext<TDbContext>
     {
         var connectionStringName = typeof(TDbContext).GetCustomAttribute<ConnectionStringNameAttribute>().Name;
@@ -43,7 +43,7 @@ public static class ServiceCollectionExtensions
             services.AddScoped(dbContextInterface, serviceProvider => serviceProvider.GetRequiredService<TDbContext>());
         }
 
-        optionsBuilder(services);
+        addRepositories(services);
     }
 
     public static void AddRepository<TEntity, TRepository>(this IServiceCollection services)
